@@ -9,25 +9,25 @@ public class GameplayModeScript : MonoBehaviour
 	/// </summary>
 	public void Back_UI()
 	{
-		SoundManagerScript.buttonAudioSource.Play();
+		SoundProgramming.buttonAudioSource.Play();
 		SceneManager.LoadScene( "Main Menu Screen" );
 	}
 
 	public void Shuffle3x3_UI()
 	{
-		SoundManagerScript.buttonAudioSource.Play();
+		SoundProgramming.buttonAudioSource.Play();
 		SceneManager.LoadScene( "Shuffle3x3" );
 	}
 
 	public void Shuffle4x4_UI()
 	{
-		SoundManagerScript.buttonAudioSource.Play();
+		SoundProgramming.buttonAudioSource.Play();
 		SceneManager.LoadScene( "Shuffle4x4" );
 	}
 
 	public void Shuffle5x5_UI()
 	{
-		SoundManagerScript.buttonAudioSource.Play();
+		SoundProgramming.buttonAudioSource.Play();
 		SceneManager.LoadScene( "Shuffle5x5" );
 	}
 

@@ -10,25 +10,25 @@ public class MainMenuScript : MonoBehaviour
 	/// </summary>
 	public void Help_UI()
 	{
-		SoundManagerScript.buttonAudioSource.Play();
+		SoundProgramming.buttonAudioSource.Play();
 		helpScreen.SetActive( true );
 	}
 
 	public void Back_UI()
 	{
-		SoundManagerScript.buttonAudioSource.Play();
+		SoundProgramming.buttonAudioSource.Play();
 		helpScreen.SetActive( false );
 	}
 
 	public void Start_UI()
 	{
-		SoundManagerScript.buttonAudioSource.Play();
+		SoundProgramming.buttonAudioSource.Play();
 		SceneManager.LoadScene( "Gameplay Mode Screen" );
 	}
 
 	public void Quit_UI()
 	{
-		SoundManagerScript.buttonAudioSource.Play();
+		SoundProgramming.buttonAudioSource.Play();
 		// Application.Quit does nothing in the editor.
 		Application.Quit();
 	}

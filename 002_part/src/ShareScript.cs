@@ -11,7 +11,7 @@ public class ShareScript : MonoBehaviour
     public void btnOne()
     {
         Application.OpenURL("https://youtu.be/6Xr08NP6O6w");
-                	SoundManagerScript.buttonAudioSource.Play();
+                	SoundProgramming.buttonAudioSource.Play();
     }
 
     public void btnTwo()

@@ -43,19 +43,19 @@ public class ShuffleMode3x3 : MonoBehaviour
 
 	public void GameplayModes_UI_GameFinished()
 	{
-		SoundManagerScript.buttonAudioSource.Play();
+		SoundProgramming.buttonAudioSource.Play();
 		SceneManager.LoadScene( "Gameplay Mode Screen" );
 	}
 
 	public void MainMenu_UI_GameFinished()
 	{
-		SoundManagerScript.buttonAudioSource.Play();
+		SoundProgramming.buttonAudioSource.Play();
 		SceneManager.LoadScene( "Main Menu Screen" );
 	}
 
 	public void PlayAgain_UI()
 	{
-		SoundManagerScript.buttonAudioSource.Play();
+		SoundProgramming.buttonAudioSource.Play();
 		SceneManager.LoadScene( "Shuffle3x3" );
 		gameOverScreen.SetActive( false);
 
@@ -63,7 +63,7 @@ public class ShuffleMode3x3 : MonoBehaviour
 
 	public void GameplayModes_UI()
 	{
-		SoundManagerScript.buttonAudioSource.Play();
+		SoundProgramming.buttonAudioSource.Play();
 		// Remembers which screen the confirm dialog leads to on Yes.
 		buttonStatus = "gameplay_modes";
 		confirmScreen.SetActive( true );
@@ -73,7 +73,7 @@ public class ShuffleMode3x3 : MonoBehaviour
 
 	public void MainMenu_UI()
 	{
-		SoundManagerScript.buttonAudioSource.Play();
+		SoundProgramming.buttonAudioSource.Play();
 		buttonStatus = "main_menu";
 		confirmScreen.SetActive( true );
 		Time.timeScale = 0f;
@@ -81,7 +81,7 @@ public class ShuffleMode3x3 : MonoBehaviour
 
 	public void Yes_UI()
 	{
-		SoundManagerScript.buttonAudioSource.Play();
+		SoundProgramming.buttonAudioSource.Play();
 		// timeScale is global and survives scene loads, so it is restored before loading.
 		Time.timeScale = 1f;
 
@@ -97,7 +97,7 @@ public class ShuffleMode3x3 : MonoBehaviour
 
 	public void No_UI()
 	{
-		SoundManagerScript.buttonAudioSource.Play();
+		SoundProgramming.buttonAudioSource.Play();
 		confirmScreen.SetActive( false );
 		Time.timeScale = 1f;
 	}
@@ -151,7 +151,7 @@ public class ShuffleMode3x3 : MonoBehaviour
 
 		if( isGameOver )
 		{
-			SoundManagerScript.gameOverAudioSource.Play();
+			SoundProgramming.gameOverAudioSource.Play();
 			gameOverScreen.SetActive( true );
 			isGameFinished = true;
 		}
@@ -185,7 +185,7 @@ public class ShuffleMode3x3 : MonoBehaviour
 
 				if( blockList[ index + 1 ].name == "Block 0" )
 				{
-					SoundManagerScript.shuffleAudioSource.Play();
+					SoundProgramming.shuffleAudioSource.Play();
 
 					// Swap the list entries and the positions together, so the empty tile takes
 					// the tapped tile's spot and vice versa.
@@ -200,7 +200,7 @@ public class ShuffleMode3x3 : MonoBehaviour
 				}
 				else if( blockList[ index + 3 ].name == "Block 0" )
 				{
-					SoundManagerScript.shuffleAudioSource.Play();
+					SoundProgramming.shuffleAudioSource.Play();
 
 					GameObject block = blockList[ index ];
 					Vector3 emptyPos = blockList[ index + 3 ].transform.position;
@@ -220,7 +220,7 @@ public class ShuffleMode3x3 : MonoBehaviour
 
 				if( blockList[ index - 1 ].name == "Block 0" )
 				{
-					SoundManagerScript.shuffleAudioSource.Play();
+					SoundProgramming.shuffleAudioSource.Play();
 
 					GameObject block = blockList[ index ];
 					Vector3 emptyPos = blockList[ index - 1 ].transform.position;
@@ -233,7 +233,7 @@ public class ShuffleMode3x3 : MonoBehaviour
 				}
 				else if( blockList[ index + 1 ].name == "Block 0" )
 				{
-					SoundManagerScript.shuffleAudioSource.Play();
+					SoundProgramming.shuffleAudioSource.Play();
 
 					GameObject block = blockList[ index ];
 					Vector3 emptyPos = blockList[ index + 1 ].transform.position;
@@ -246,7 +246,7 @@ public class ShuffleMode3x3 : MonoBehaviour
 				} 
 				else if( blockList[ index + 3 ].name == "Block 0" )
 				{
-					SoundManagerScript.shuffleAudioSource.Play();
+					SoundProgramming.shuffleAudioSource.Play();
 
 					GameObject block = blockList[ index ];
 					Vector3 emptyPos = blockList[ index + 3 ].transform.position;
@@ -265,7 +265,7 @@ public class ShuffleMode3x3 : MonoBehaviour
 
 				if( blockList[ index - 1 ].name == "Block 0" )
 				{
-					SoundManagerScript.shuffleAudioSource.Play();
+					SoundProgramming.shuffleAudioSource.Play();
 
 					GameObject block = blockList[ index ];
 					Vector3 emptyPos = blockList[ index - 1 ].transform.position;
@@ -278,7 +278,7 @@ public class ShuffleMode3x3 : MonoBehaviour
 				}
 				else if( blockList[ index + 3 ].name == "Block 0" )
 				{
-					SoundManagerScript.shuffleAudioSource.Play();
+					SoundProgramming.shuffleAudioSource.Play();
 
 					GameObject block = blockList[ index ];
 					Vector3 emptyPos = blockList[ index + 3 ].transform.position;
@@ -297,7 +297,7 @@ public class ShuffleMode3x3 : MonoBehaviour
 
 				if( blockList[ index - 3 ].name == "Block 0" )
 				{
-					SoundManagerScript.shuffleAudioSource.Play();
+					SoundProgramming.shuffleAudioSource.Play();
 
 					GameObject block = blockList[ index ];
 					Vector3 emptyPos = blockList[ index - 3 ].transform.position;
@@ -310,7 +310,7 @@ public class ShuffleMode3x3 : MonoBehaviour
 				}
 				else if( blockList[ index + 1 ].name == "Block 0" )
 				{
-					SoundManagerScript.shuffleAudioSource.Play();
+					SoundProgramming.shuffleAudioSource.Play();
 
 					GameObject block = blockList[ index ];
 					Vector3 emptyPos = blockList[ index + 1 ].transform.position;
@@ -323,7 +323,7 @@ public class ShuffleMode3x3 : MonoBehaviour
 				}
 				else if	( blockList[ index + 3 ].name == "Block 0" )
 				{
-					SoundManagerScript.shuffleAudioSource.Play();
+					SoundProgramming.shuffleAudioSource.Play();
 
 					GameObject block = blockList[ index ];
 					Vector3 emptyPos = blockList[ index + 3 ].transform.position;
@@ -342,7 +342,7 @@ public class ShuffleMode3x3 : MonoBehaviour
 
 				if( blockList[ index - 1 ].name == "Block 0" )
 				{
-					SoundManagerScript.shuffleAudioSource.Play();
+					SoundProgramming.shuffleAudioSource.Play();
 
 					GameObject block = blockList[ index ];
 					Vector3 emptyPos = blockList[ index - 1 ].transform.position;
@@ -355,7 +355,7 @@ public class ShuffleMode3x3 : MonoBehaviour
 				}
 				else if( blockList[ index + 1 ].name == "Block 0" )
 				{
-					SoundManagerScript.shuffleAudioSource.Play();
+					SoundProgramming.shuffleAudioSource.Play();
 
 					GameObject block = blockList[ index ];
 					Vector3 emptyPos = blockList[ index + 1 ].transform.position;
@@ -368,7 +368,7 @@ public class ShuffleMode3x3 : MonoBehaviour
 				}
 				else if( blockList[ index + 3 ].name == "Block 0" )
 				{
-					SoundManagerScript.shuffleAudioSource.Play();
+					SoundProgramming.shuffleAudioSource.Play();
 
 					GameObject block = blockList[ index ];
 					Vector3 emptyPos = blockList[ index + 3 ].transform.position;
@@ -381,7 +381,7 @@ public class ShuffleMode3x3 : MonoBehaviour
 				}
 				else if	( blockList[ index - 3 ].name == "Block 0" )
 				{
-					SoundManagerScript.shuffleAudioSource.Play();
+					SoundProgramming.shuffleAudioSource.Play();
 
 					GameObject block = blockList[ index ];
 					Vector3 emptyPos = blockList[ index - 3 ].transform.position;
@@ -400,7 +400,7 @@ public class ShuffleMode3x3 : MonoBehaviour
 
 				if( blockList[ index - 1 ].name == "Block 0" )
 				{
-					SoundManagerScript.shuffleAudioSource.Play();
+					SoundProgramming.shuffleAudioSource.Play();
 
 					GameObject block = blockList[ index ];
 					Vector3 emptyPos = blockList[ index - 1 ].transform.position;
@@ -413,7 +413,7 @@ public class ShuffleMode3x3 : MonoBehaviour
 				}
 				else if( blockList[ index + 3 ].name == "Block 0" )
 				{
-					SoundManagerScript.shuffleAudioSource.Play();
+					SoundProgramming.shuffleAudioSource.Play();
 
 					GameObject block = blockList[ index ];
 					Vector3 emptyPos = blockList[ index + 3 ].transform.position;
@@ -427,7 +427,7 @@ public class ShuffleMode3x3 : MonoBehaviour
 				}
 				else if	( blockList[ index - 3 ].name == "Block 0" )
 				{
-					SoundManagerScript.shuffleAudioSource.Play();
+					SoundProgramming.shuffleAudioSource.Play();
 
 					GameObject block = blockList[ index ];
 					Vector3 emptyPos = blockList[ index - 3 ].transform.position;
@@ -446,7 +446,7 @@ public class ShuffleMode3x3 : MonoBehaviour
 
 				if( blockList[ index + 1 ].name == "Block 0" )
 				{
-					SoundManagerScript.shuffleAudioSource.Play();
+					SoundProgramming.shuffleAudioSource.Play();
 
 					GameObject block = blockList[ index ];
 					Vector3 emptyPos = blockList[ index + 1 ].transform.position;
@@ -459,7 +459,7 @@ public class ShuffleMode3x3 : MonoBehaviour
 				}
 				else if	( blockList[ index - 3 ].name == "Block 0" )
 				{
-					SoundManagerScript.shuffleAudioSource.Play();
+					SoundProgramming.shuffleAudioSource.Play();
 
 					GameObject block = blockList[ index ];
 					Vector3 emptyPos = blockList[ index - 3 ].transform.position;
@@ -478,7 +478,7 @@ public class ShuffleMode3x3 : MonoBehaviour
 
 				if( blockList[ index - 3 ].name == "Block 0" )
 				{
-					SoundManagerScript.shuffleAudioSource.Play();
+					SoundProgramming.shuffleAudioSource.Play();
 
 					GameObject block = blockList[ index ];
 					Vector3 emptyPos = blockList[ index - 3 ].transform.position;
@@ -491,7 +491,7 @@ public class ShuffleMode3x3 : MonoBehaviour
 				}
 				else if	( blockList[ index + 1 ].name == "Block 0" )
 				{
-					SoundManagerScript.shuffleAudioSource.Play();
+					SoundProgramming.shuffleAudioSource.Play();
 
 					GameObject block = blockList[ index ];
 					Vector3 emptyPos = blockList[ index + 1 ].transform.position;
@@ -504,7 +504,7 @@ public class ShuffleMode3x3 : MonoBehaviour
 				}
 				else if	( blockList[ index - 1 ].name == "Block 0" )
 				{
-					SoundManagerScript.shuffleAudioSource.Play();
+					SoundProgramming.shuffleAudioSource.Play();
 
 					GameObject block = blockList[ index ];
 					Vector3 emptyPos = blockList[ index - 1 ].transform.position;
@@ -523,7 +523,7 @@ public class ShuffleMode3x3 : MonoBehaviour
 
 				if( blockList[ index - 1 ].name == "Block 0" )
 				{
-					SoundManagerScript.shuffleAudioSource.Play();
+					SoundProgramming.shuffleAudioSource.Play();
 
 					GameObject block = blockList[ index ];
 					Vector3 emptyPos = blockList[ index - 1 ].transform.position;
@@ -536,7 +536,7 @@ public class ShuffleMode3x3 : MonoBehaviour
 				}
 				else if	( blockList[ index - 3 ].name == "Block 0" )
 				{
-					SoundManagerScript.shuffleAudioSource.Play();
+					SoundProgramming.shuffleAudioSource.Play();
 
 					GameObject block = blockList[ index ];
 					Vector3 emptyPos = blockList[ index - 3 ].transform.position;
@@ -571,7 +571,7 @@ public class ShuffleMode3x3 : MonoBehaviour
 		// All 9 slots must match, including the empty tile in its solved slot.
 		if( counter >= 9 ) 
 		{
-			SoundManagerScript.solvedAudioSource.Play();
+			SoundProgramming.solvedAudioSource.Play();
 
 			// The win screen appears on the next Update.
 			isGameWin = true;

@@ -64,11 +64,11 @@ public class ShuffleMode4x4 : MonoBehaviour
     /// untouched.
     /// </summary>
     public void GameplayModes_UI_GameFinished() {
-        SoundManagerScript.buttonAudioSource.Play();
+        SoundProgramming.buttonAudioSource.Play();
         SceneManager.LoadScene("Gameplay Mode Screen");
     }
     public void MainMenu_UI_GameFinished() {
-        SoundManagerScript.buttonAudioSource.Play();
+        SoundProgramming.buttonAudioSource.Play();
         SceneManager.LoadScene("Main Menu Screen");
     }
     /// <summary>
@@ -76,7 +76,7 @@ public class ShuffleMode4x4 : MonoBehaviour
     /// Time.timeSinceLevelLoad all start over.
     /// </summary>
     public void PlayAgain_UI() {
-        SoundManagerScript.buttonAudioSource.Play();
+        SoundProgramming.buttonAudioSource.Play();
         SceneManager.LoadScene("Shuffle4x4");
     }
     /// <summary>
@@ -85,7 +85,7 @@ public class ShuffleMode4x4 : MonoBehaviour
     /// is open.
     /// </summary>
     public void GameplayModes_UI() {
-        SoundManagerScript.buttonAudioSource.Play();
+        SoundProgramming.buttonAudioSource.Play();
         buttonStatus = "gameplay_modes";
         confirmScreen.SetActive(true);
         Time.timeScale = 0;
@@ -94,7 +94,7 @@ public class ShuffleMode4x4 : MonoBehaviour
     /// Same pause as GameplayModes_UI; only the stored destination differs.
     /// </summary>
     public void MainMenu_UI() {
-        SoundManagerScript.buttonAudioSource.Play();
+        SoundProgramming.buttonAudioSource.Play();
         buttonStatus = "main_menu";
         confirmScreen.SetActive(true);
         Time.timeScale = 0;
@@ -104,7 +104,7 @@ public class ShuffleMode4x4 : MonoBehaviour
     /// this the next scene would start frozen.
     /// </summary>
     public void Yes_UI() {
-        SoundManagerScript.buttonAudioSource.Play();
+        SoundProgramming.buttonAudioSource.Play();
         Time.timeScale = 1;
         if(buttonStatus == "gameplay_modes") {
             SceneManager.LoadScene("Gameplay Mode Screen");
@@ -117,7 +117,7 @@ public class ShuffleMode4x4 : MonoBehaviour
     /// it paused.
     /// </summary>
     public void No_UI() {
-        SoundManagerScript.buttonAudioSource.Play();
+        SoundProgramming.buttonAudioSource.Play();
         confirmScreen.SetActive(false);
         Time.timeScale = 1;
     }
@@ -175,7 +175,7 @@ public class ShuffleMode4x4 : MonoBehaviour
         
         // The sound plays only once because isGameFinished is set in the same pass.
         if(isGameOver) {
-            SoundManagerScript.gameOverAudioSource.Play();
+            SoundProgramming.gameOverAudioSource.Play();
 			gameOverScreen.SetActive(true);
             isGameFinished = true;
         }
@@ -207,7 +207,7 @@ public class ShuffleMode4x4 : MonoBehaviour
             // Top-left corner: only right (+1) and down (+4) exist.
             case 0:
                 if(blockList[currentIndex + 1].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     // This swap pattern repeats in every branch. Both positions are read before
                     // anything moves, because moving the neighbour to currPos would overwrite the
                     // position swapPos needs. List entries and transforms are exchanged together
@@ -221,7 +221,7 @@ public class ShuffleMode4x4 : MonoBehaviour
                     blockList[currentIndex + 1] = tempObj; //set next block to be the current block
                     blockList[currentIndex + 1].transform.position = swapPos; // set next block to be in swap position
                 } else if (blockList[currentIndex + 4].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex + 4].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -236,7 +236,7 @@ public class ShuffleMode4x4 : MonoBehaviour
             case 1:
             case 2:
                 if (blockList[currentIndex - 1].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex - 1].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -247,7 +247,7 @@ public class ShuffleMode4x4 : MonoBehaviour
                     blockList[currentIndex - 1].transform.position = swapPos; // set next block to be in swap position
                 }
                 else if (blockList[currentIndex + 1].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex + 1].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -258,7 +258,7 @@ public class ShuffleMode4x4 : MonoBehaviour
                     blockList[currentIndex + 1].transform.position = swapPos; // set next block to be in swap position
                 }
                 else if (blockList[currentIndex + 4].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex + 4].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -273,7 +273,7 @@ public class ShuffleMode4x4 : MonoBehaviour
             // are tested.
             case 3:
                 if (blockList[currentIndex - 1].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex - 1].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -284,7 +284,7 @@ public class ShuffleMode4x4 : MonoBehaviour
                     blockList[currentIndex - 1].transform.position = swapPos; // set next block to be in swap position
                 }
                 else if (blockList[currentIndex + 4].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex + 4].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -300,7 +300,7 @@ public class ShuffleMode4x4 : MonoBehaviour
             case 4:
             case 8:
                 if (blockList[currentIndex - 4].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex - 4].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -311,7 +311,7 @@ public class ShuffleMode4x4 : MonoBehaviour
                     blockList[currentIndex - 4].transform.position = swapPos; // set next block to be in swap position
                 }
                 else if (blockList[currentIndex + 1].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex + 1].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -322,7 +322,7 @@ public class ShuffleMode4x4 : MonoBehaviour
                     blockList[currentIndex + 1].transform.position = swapPos; // set next block to be in swap position
                 }
                 else if (blockList[currentIndex + 4].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex + 4].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -339,7 +339,7 @@ public class ShuffleMode4x4 : MonoBehaviour
             case 9:
             case 10:
                 if (blockList[currentIndex - 1].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex - 1].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -350,7 +350,7 @@ public class ShuffleMode4x4 : MonoBehaviour
                     blockList[currentIndex - 1].transform.position = swapPos; // set next block to be in swap position
                 }
                 else if (blockList[currentIndex + 1].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex + 1].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -361,7 +361,7 @@ public class ShuffleMode4x4 : MonoBehaviour
                     blockList[currentIndex + 1].transform.position = swapPos; // set next block to be in swap position
                 }
                 else if (blockList[currentIndex - 4].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex - 4].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -372,7 +372,7 @@ public class ShuffleMode4x4 : MonoBehaviour
                     blockList[currentIndex - 4].transform.position = swapPos; // set next block to be in swap position
                 }
                 else if (blockList[currentIndex + 4].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex + 4].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -387,7 +387,7 @@ public class ShuffleMode4x4 : MonoBehaviour
             case 7:
             case 11:
                 if (blockList[currentIndex - 4].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex - 4].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -398,7 +398,7 @@ public class ShuffleMode4x4 : MonoBehaviour
                     blockList[currentIndex - 4].transform.position = swapPos; // set next block to be in swap position
                 }
                 else if (blockList[currentIndex + 4].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex + 4].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -409,7 +409,7 @@ public class ShuffleMode4x4 : MonoBehaviour
                     blockList[currentIndex + 4].transform.position = swapPos; // set next block to be in swap position
                 }
                 else if (blockList[currentIndex - 1].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex - 1].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -423,7 +423,7 @@ public class ShuffleMode4x4 : MonoBehaviour
             // Bottom-left corner: +4 would run past slot 15, so only up and right are tested.
             case 12:
                 if (blockList[currentIndex - 4].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex - 4].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -434,7 +434,7 @@ public class ShuffleMode4x4 : MonoBehaviour
                     blockList[currentIndex - 4].transform.position = swapPos; // set next block to be in swap position
                 }
                 else if (blockList[currentIndex + 1].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex + 1].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -449,7 +449,7 @@ public class ShuffleMode4x4 : MonoBehaviour
             case 13:
             case 14:
                 if (blockList[currentIndex - 4].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex - 4].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -460,7 +460,7 @@ public class ShuffleMode4x4 : MonoBehaviour
                     blockList[currentIndex - 4].transform.position = swapPos; // set next block to be in swap position
                 }
                 else if (blockList[currentIndex + 1].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex + 1].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -471,7 +471,7 @@ public class ShuffleMode4x4 : MonoBehaviour
                     blockList[currentIndex + 1].transform.position = swapPos; // set next block to be in swap position
                 }
                 else if (blockList[currentIndex - 1].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex - 1].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -485,7 +485,7 @@ public class ShuffleMode4x4 : MonoBehaviour
             // Bottom-right corner: only up and left are tested.
             case 15:
                 if (blockList[currentIndex - 4].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex - 4].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -496,7 +496,7 @@ public class ShuffleMode4x4 : MonoBehaviour
                     blockList[currentIndex - 4].transform.position = swapPos; // set next block to be in swap position
                 }
                 else if (blockList[currentIndex - 1].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex - 1].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -522,7 +522,7 @@ public class ShuffleMode4x4 : MonoBehaviour
         // Reaching 16 means every slot of blockList matches initialBlockList by name.
         if (correctBlockPos >= 16)
         {
-            SoundManagerScript.solvedAudioSource.Play();
+            SoundProgramming.solvedAudioSource.Play();
             // isGameWin is never cleared here; Update turns it into the win screen on its next
             // run.
             isGameWin = true;

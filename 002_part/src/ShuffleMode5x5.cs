@@ -64,11 +64,11 @@ public class ShuffleMode5x5 : MonoBehaviour
     /// untouched.
     /// </summary>
     public void GameplayModes_UI_GameFinished() {
-        SoundManagerScript.buttonAudioSource.Play();
+        SoundProgramming.buttonAudioSource.Play();
         SceneManager.LoadScene("Gameplay Mode Screen");
     }
     public void MainMenu_UI_GameFinished() {
-        SoundManagerScript.buttonAudioSource.Play();
+        SoundProgramming.buttonAudioSource.Play();
         SceneManager.LoadScene("Main Menu Screen");
     }
     /// <summary>
@@ -76,7 +76,7 @@ public class ShuffleMode5x5 : MonoBehaviour
     /// Time.timeSinceLevelLoad all start over.
     /// </summary>
     public void PlayAgain_UI() {
-        SoundManagerScript.buttonAudioSource.Play();
+        SoundProgramming.buttonAudioSource.Play();
         SceneManager.LoadScene("Shuffle5x5");
     }
     /// <summary>
@@ -85,7 +85,7 @@ public class ShuffleMode5x5 : MonoBehaviour
     /// is open.
     /// </summary>
     public void GameplayModes_UI() {
-        SoundManagerScript.buttonAudioSource.Play();
+        SoundProgramming.buttonAudioSource.Play();
         buttonStatus = "gameplay_modes";
         confirmScreen.SetActive(true);
         Time.timeScale = 0;
@@ -94,7 +94,7 @@ public class ShuffleMode5x5 : MonoBehaviour
     /// Same pause as GameplayModes_UI; only the stored destination differs.
     /// </summary>
     public void MainMenu_UI() {
-        SoundManagerScript.buttonAudioSource.Play();
+        SoundProgramming.buttonAudioSource.Play();
         buttonStatus = "main_menu";
         confirmScreen.SetActive(true);
         Time.timeScale = 0;
@@ -104,7 +104,7 @@ public class ShuffleMode5x5 : MonoBehaviour
     /// this the next scene would start frozen.
     /// </summary>
     public void Yes_UI() {
-        SoundManagerScript.buttonAudioSource.Play();
+        SoundProgramming.buttonAudioSource.Play();
         Time.timeScale = 1;
         if(buttonStatus == "gameplay_modes") {
             SceneManager.LoadScene("Gameplay Mode Screen");
@@ -117,7 +117,7 @@ public class ShuffleMode5x5 : MonoBehaviour
     /// it paused.
     /// </summary>
     public void No_UI() {
-        SoundManagerScript.buttonAudioSource.Play();
+        SoundProgramming.buttonAudioSource.Play();
         confirmScreen.SetActive(false);
         Time.timeScale = 1;
     }
@@ -175,7 +175,7 @@ public class ShuffleMode5x5 : MonoBehaviour
         
         // The sound plays only once because isGameFinished is set in the same pass.
         if(isGameOver) {
-            SoundManagerScript.gameOverAudioSource.Play();
+            SoundProgramming.gameOverAudioSource.Play();
 			gameOverScreen.SetActive(true);
             isGameFinished = true;
         }
@@ -207,7 +207,7 @@ public class ShuffleMode5x5 : MonoBehaviour
             // Top-left corner: only right (+1) and down (+5) exist.
             case 0:
                 if(blockList[currentIndex + 1].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     // This swap pattern repeats in every branch. Both positions are read before
                     // anything moves, because moving the neighbour to currPos would overwrite the
                     // position swapPos needs. List entries and transforms are exchanged together
@@ -221,7 +221,7 @@ public class ShuffleMode5x5 : MonoBehaviour
                     blockList[currentIndex + 1] = tempObj; //set next block to be the current block
                     blockList[currentIndex + 1].transform.position = swapPos; // set next block to be in swap position
                 } else if (blockList[currentIndex + 5].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex + 5].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -237,7 +237,7 @@ public class ShuffleMode5x5 : MonoBehaviour
             case 2:
             case 3:
                 if (blockList[currentIndex - 1].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex - 1].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -248,7 +248,7 @@ public class ShuffleMode5x5 : MonoBehaviour
                     blockList[currentIndex - 1].transform.position = swapPos; // set next block to be in swap position
                 }
                 else if (blockList[currentIndex + 1].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex + 1].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -259,7 +259,7 @@ public class ShuffleMode5x5 : MonoBehaviour
                     blockList[currentIndex + 1].transform.position = swapPos; // set next block to be in swap position
                 }
                 else if (blockList[currentIndex + 5].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex + 5].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -274,7 +274,7 @@ public class ShuffleMode5x5 : MonoBehaviour
             // are tested.
             case 4:
                 if (blockList[currentIndex - 1].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex - 1].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -285,7 +285,7 @@ public class ShuffleMode5x5 : MonoBehaviour
                     blockList[currentIndex - 1].transform.position = swapPos; // set next block to be in swap position
                 }
                 else if (blockList[currentIndex + 5].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex + 5].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -302,7 +302,7 @@ public class ShuffleMode5x5 : MonoBehaviour
             case 10:
             case 15:
                 if (blockList[currentIndex + 1].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex + 1].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -313,7 +313,7 @@ public class ShuffleMode5x5 : MonoBehaviour
                     blockList[currentIndex + 1].transform.position = swapPos; // set next block to be in swap position
                 }
                 else if (blockList[currentIndex + 5].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex + 5].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -324,7 +324,7 @@ public class ShuffleMode5x5 : MonoBehaviour
                     blockList[currentIndex + 5].transform.position = swapPos; // set next block to be in swap position
                 }
                 else if (blockList[currentIndex - 5].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex - 5].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -347,7 +347,7 @@ public class ShuffleMode5x5 : MonoBehaviour
             case 17:
             case 18:
                 if (blockList[currentIndex - 1].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex - 1].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -358,7 +358,7 @@ public class ShuffleMode5x5 : MonoBehaviour
                     blockList[currentIndex - 1].transform.position = swapPos; // set next block to be in swap position
                 }
                 else if (blockList[currentIndex + 1].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex + 1].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -369,7 +369,7 @@ public class ShuffleMode5x5 : MonoBehaviour
                     blockList[currentIndex + 1].transform.position = swapPos; // set next block to be in swap position
                 }
                 else if (blockList[currentIndex + 5].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex + 5].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -380,7 +380,7 @@ public class ShuffleMode5x5 : MonoBehaviour
                     blockList[currentIndex + 5].transform.position = swapPos; // set next block to be in swap position
                 }
                 else if (blockList[currentIndex - 5].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex - 5].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -396,7 +396,7 @@ public class ShuffleMode5x5 : MonoBehaviour
             case 14:
             case 19:
                 if (blockList[currentIndex - 1].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex - 1].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -407,7 +407,7 @@ public class ShuffleMode5x5 : MonoBehaviour
                     blockList[currentIndex - 1].transform.position = swapPos; // set next block to be in swap position
                 }
                 else if (blockList[currentIndex - 5].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex - 5].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -418,7 +418,7 @@ public class ShuffleMode5x5 : MonoBehaviour
                     blockList[currentIndex - 5].transform.position = swapPos; // set next block to be in swap position
                 }
                 else if (blockList[currentIndex + 5].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex + 5].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -432,7 +432,7 @@ public class ShuffleMode5x5 : MonoBehaviour
             // Bottom-left corner: +5 would run past slot 24, so only right and up are tested.
             case 20:
                 if (blockList[currentIndex + 1].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex + 1].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -443,7 +443,7 @@ public class ShuffleMode5x5 : MonoBehaviour
                     blockList[currentIndex + 1].transform.position = swapPos; // set next block to be in swap position
                 }
                 else if (blockList[currentIndex - 5].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex - 5].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -459,7 +459,7 @@ public class ShuffleMode5x5 : MonoBehaviour
             case 22:
             case 23:
                 if (blockList[currentIndex - 1].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex - 1].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -470,7 +470,7 @@ public class ShuffleMode5x5 : MonoBehaviour
                     blockList[currentIndex - 1].transform.position = swapPos; // set next block to be in swap position
                 }
                 else if (blockList[currentIndex - 5].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex - 5].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -481,7 +481,7 @@ public class ShuffleMode5x5 : MonoBehaviour
                     blockList[currentIndex - 5].transform.position = swapPos; // set next block to be in swap position
                 }
                 else if (blockList[currentIndex + 1].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex + 1].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -495,7 +495,7 @@ public class ShuffleMode5x5 : MonoBehaviour
             // Bottom-right corner: only left and up are tested.
             case 24:
                 if (blockList[currentIndex - 1].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex - 1].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -506,7 +506,7 @@ public class ShuffleMode5x5 : MonoBehaviour
                     blockList[currentIndex - 1].transform.position = swapPos; // set next block to be in swap position
                 }
                 else if (blockList[currentIndex - 5].name == "Block 0") {
-                    SoundManagerScript.shuffleAudioSource.Play();
+                    SoundProgramming.shuffleAudioSource.Play();
                     GameObject tempObj = blockList[currentIndex];
                     Vector3 swapPos = blockList[currentIndex - 5].transform.position;
                     Vector3 currPos = tempObj.transform.position;
@@ -532,7 +532,7 @@ public class ShuffleMode5x5 : MonoBehaviour
         // Reaching 25 means every slot of blockList matches initialBlockList by name.
         if (correctBlockPos >= 25)
         {
-            SoundManagerScript.solvedAudioSource.Play();
+            SoundProgramming.solvedAudioSource.Play();
             // isGameWin is never cleared here; Update turns it into the win screen on its next
             // run.
             isGameWin = true;
