@@ -9,21 +9,20 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
-const float frameTime = 1f / 16;
 string[] handlers = { "Start_UI", "Help_UI", "Back_UI", "Quit_UI", "Shuffle3x3_UI", "Shuffle4x4_UI", "Shuffle5x5_UI",
 	"GameplayModes_UI", "MainMenu_UI", "Yes_UI", "No_UI", "PlayAgain_UI", "GameplayModes_UI_GameFinished",
 	"MainMenu_UI_GameFinished", "ShareBtnPress", "btnOne", "btnTwo", "btnThree", "btnFour", "btnFive" };
 
 Scenes.Register();
 Run( () => Application.LoadLevel( 0 ) );
-Run( () => Engine.Frame( frameTime ) );
+Run( () => Engine.Frame( Scenes.frameTime ) );
 Show();
 string line;
 while( !Engine.quitRequested && ( line = Console.ReadLine() ) != null )
 {
 	Run( () => Command( line.Split( ' ', StringSplitOptions.RemoveEmptyEntries ) ) );
 	if( Engine.quitRequested ) break;
-	Run( () => Engine.Frame( frameTime ) );
+	Run( () => Engine.Frame( Scenes.frameTime ) );
 	Show();
 }
 
@@ -40,10 +39,7 @@ void Command( string[] words )
 	}
 	else if( words.Length == 2 && words[ 0 ] == "wait" )
 	{
-		for( double left = double.Parse( words[ 1 ], CultureInfo.InvariantCulture ); left > 0; left -= frameTime )
-		{
-			Engine.Frame( ( float )Math.Min( frameTime, left ) );
-		}
+		Scenes.Wait( double.Parse( words[ 1 ], CultureInfo.InvariantCulture ) );
 	}
 	else if( words.Length == 2 && words[ 0 ] == "focus" )
 	{

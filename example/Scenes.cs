@@ -12,6 +12,8 @@ using UnityEngine.UI;
 /// </summary>
 public static class Scenes
 {
+	public const float frameTime = 1f / 16;
+
 	/// <summary>Objects that were inactive when the current scene loaded.</summary>
 	public static readonly List<GameObject> overlays = new List<GameObject>();
 
@@ -23,6 +25,15 @@ public static class Scenes
 			( "Shuffle3x3", () => Board( 3, typeof( ShuffleMode3x3 ) ) ),
 			( "Shuffle4x4", () => Board( 4, typeof( ShuffleMode4x4 ) ) ),
 			( "Shuffle5x5", () => Board( 5, typeof( ShuffleMode5x5 ) ) ) );
+	}
+
+	/// <summary>Runs frames covering the seconds.</summary>
+	public static void Wait( double seconds )
+	{
+		for( double left = seconds; left > 0; left -= frameTime )
+		{
+			Engine.Frame( ( float )Math.Min( frameTime, left ) );
+		}
 	}
 
 	/// <summary>Every scene's sound object and event system; returns the object for the scene's script.</summary>

@@ -12,10 +12,15 @@ public class BoardTests
 		return new Vector3( slot % size, -( slot / size ), 0 );
 	}
 
+	static dynamic Board()
+	{
+		return Engine.objects.SelectMany( o => o.GetComponents<MonoBehaviour>() ).First( s => s.GetType().Name.StartsWith( "ShuffleMode" ) );
+	}
+
 	static dynamic Load( int size )
 	{
 		Play.Load( "Shuffle" + size + "x" + size );
-		return Engine.objects.SelectMany( o => o.GetComponents<MonoBehaviour>() ).First( s => s.GetType().Name.StartsWith( "ShuffleMode" ) );
+		return Board();
 	}
 
 	/// <summary>A board in solved order but for "Block 0" and the tile in blankSlot, which trade places.</summary>
@@ -115,7 +120,7 @@ public class BoardTests
 		Assert.Contains( "Play shuffleAudioClip", output );
 		Assert.Contains( "Play solvedAudioClip", output );
 		Assert.False( win.activeSelf );
-		Engine.Frame( Play.frameTime );
+		Engine.Frame( Scenes.frameTime );
 		Assert.True( win.activeSelf );
 	}
 
@@ -128,34 +133,34 @@ public class BoardTests
 		Load( size );
 		GameObject gameOver = GameObject.Find( "Game Over Screen" );
 
-		string output = Play.Output( () => Play.Wait( seconds - 1 ) );
+		string output = Play.Output( () => Scenes.Wait( seconds - 1 ) );
 		Assert.False( gameOver.activeSelf );
 		Assert.Equal( "1", Play.Script<Text>().text );
-		output += Play.Output( () => Play.Wait( 5 ) );
+		output += Play.Output( () => Scenes.Wait( 5 ) );
 
 		Assert.True( gameOver.activeSelf );
 		Assert.Single( output.Split( '\n' ), l => l.Contains( "gameOverAudioClip" ) );
 	}
 
 	[Theory]
-	[InlineData( 3 )]
-	[InlineData( 4 )]
-	[InlineData( 5 )]
-	public void ConfirmScreenPausesTheTimerAndLeadsWhereAsked( int size )
+	[InlineData( 3, 90 )]
+	[InlineData( 4, 180 )]
+	[InlineData( 5, 240 )]
+	public void ConfirmScreenPausesTheTimerAndLeadsWhereAsked( int size, int seconds )
 	{
 		dynamic board = Load( size );
 		GameObject confirm = GameObject.Find( "Confirm Screen" );
 		Text timer = Play.Script<Text>();
-		Play.Wait( 10 );
+		Scenes.Wait( 10 );
 
 		board.MainMenu_UI();
 		Assert.True( confirm.activeSelf );
-		Play.Wait( 10 );
+		Scenes.Wait( 10 );
 		string paused = timer.text;
 		board.No_UI();
 		Assert.False( confirm.activeSelf );
-		Assert.Equal( ( size == 3 ? 80 : size == 4 ? 170 : 230 ).ToString(), paused );
-		Play.Wait( 2 );
+		Assert.Equal( ( seconds - 10 ).ToString(), paused );
+		Scenes.Wait( 2 );
 		Assert.NotEqual( paused, timer.text );
 
 		board.GameplayModes_UI();
@@ -171,19 +176,19 @@ public class BoardTests
 	}
 
 	[Theory]
-	[InlineData( 3 )]
-	[InlineData( 4 )]
-	[InlineData( 5 )]
-	public void PlayAgainStartsANewRound( int size )
+	[InlineData( 3, 90 )]
+	[InlineData( 4, 180 )]
+	[InlineData( 5, 240 )]
+	public void PlayAgainStartsANewRound( int size, int seconds )
 	{
 		dynamic board = Load( size );
-		Play.Wait( 30 );
+		Scenes.Wait( 30 );
 
 		board.PlayAgain_UI();
-		Engine.Frame( Play.frameTime );
+		Engine.Frame( Scenes.frameTime );
 
 		Assert.Equal( "Shuffle" + size + "x" + size, Engine.sceneName );
-		Assert.NotSame( board, Engine.objects.SelectMany( o => o.GetComponents<MonoBehaviour>() ).First( s => s.GetType() == board.GetType() ) );
-		Assert.Equal( ( size == 3 ? 90 : size == 4 ? 180 : 240 ).ToString(), Play.Script<Text>().text );
+		Assert.NotSame( board, Board() );
+		Assert.Equal( seconds.ToString(), Play.Script<Text>().text );
 	}
 }

@@ -14,14 +14,14 @@ public class MainMenuExtrasTests
 		GameObject canvas = GameObject.Find( "Share Canvas" );
 		File.Delete( Path.Combine( Application.persistentDataPath, "screenshot.png" ) );
 
-		string output = Play.Output( () => { share.ShareBtnPress(); Play.Wait( 2 ); } );
+		string output = Play.Output( () => { share.ShareBtnPress(); Scenes.Wait( 2 ); } );
 
 		Assert.True( canvas.activeSelf );
 		Assert.Contains( "screenshot.png at size 2", output );
 		Assert.True( File.Exists( Path.Combine( Application.persistentDataPath, "screenshot.png" ) ) );
 		Assert.Contains( "Intent.createChooser(android.content.Intent, Share your new score)", output );
 		Assert.Contains( "currentActivity.startActivity(android.content.Intent.createChooser)", output );
-		Assert.Empty( Play.Output( () => { share.ShareBtnPress(); Play.Wait( 2 ); } ) );
+		Assert.Empty( Play.Output( () => { share.ShareBtnPress(); Scenes.Wait( 2 ); } ) );
 	}
 
 	[Fact]

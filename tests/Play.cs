@@ -11,8 +11,6 @@ using Xunit;
 /// <summary>Plays the engine's part the way the example does.</summary>
 static class Play
 {
-	public const float frameTime = 1f / 16;
-
 	public static void Load( string scene )
 	{
 		Scenes.Register();
@@ -24,14 +22,6 @@ static class Play
 	public static T Script<T>()
 	{
 		return Engine.objects.SelectMany( o => o.GetComponents<T>() ).First();
-	}
-
-	public static void Wait( double seconds )
-	{
-		for( double left = seconds; left > 0; left -= frameTime )
-		{
-			Engine.Frame( ( float )Math.Min( frameTime, left ) );
-		}
 	}
 
 	/// <summary>What the action prints, sounds and logs included.</summary>

@@ -8,7 +8,7 @@ namespace UnityEngine
 	public static class Application
 	{
 		public static bool isEditor => false;
-		public static string persistentDataPath => Directory.CreateDirectory( Path.Combine( Path.GetTempPath(), "persistentData" ) ).FullName;
+		public static string persistentDataPath { get; } = Directory.CreateDirectory( Path.Combine( Path.GetTempPath(), "persistentData" ) ).FullName;
 
 		public static void OpenURL( string url )
 		{

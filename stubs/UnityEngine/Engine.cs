@@ -50,15 +50,11 @@ namespace UnityEngine
 			routines.Clear();
 			sceneName = buildList[ index ].name;
 			Time.timeSinceLevelLoad = 0;
-			int load = ++loads;
+			loads++;
 			buildList[ index ].build();
-			foreach( string message in new[] { "Awake", "Start" } )
+			if( Broadcast( "Awake" ) )
 			{
-				foreach( MonoBehaviour behaviour in Behaviours() )
-				{
-					if( load != loads ) return;
-					Call( behaviour, message );
-				}
+				Broadcast( "Start" );
 			}
 		}
 
@@ -67,25 +63,29 @@ namespace UnityEngine
 		{
 			realtime += seconds;
 			Time.timeSinceLevelLoad += seconds * Time.timeScale;
-			int load = loads;
-			foreach( MonoBehaviour behaviour in Behaviours() )
+			if( Broadcast( "Update" ) )
 			{
-				if( load != loads ) return;
-				Call( behaviour, "Update" );
+				Step( false );
+				Step( true );
 			}
-			Step( false );
-			Step( true );
 		}
 
 		/// <summary>The app loses or regains focus.</summary>
 		public static void Focus( bool focus )
 		{
+			Broadcast( "OnApplicationFocus", focus );
+		}
+
+		/// <summary>Calls the message on every behaviour of active objects; false once one of them loads another scene.</summary>
+		static bool Broadcast( string message, params object[] args )
+		{
 			int load = loads;
 			foreach( MonoBehaviour behaviour in Behaviours() )
 			{
-				if( load != loads ) return;
-				Call( behaviour, "OnApplicationFocus", focus );
+				if( load != loads ) return false;
+				Call( behaviour, message, args );
 			}
+			return load == loads;
 		}
 
 		internal static void Start( IEnumerator steps )
