@@ -1,5 +1,5 @@
 // A stand-in for the Unity engine: audio and rendering. Nothing is heard or drawn; Play prints
-// the clip it would play.
+// the clip it would play, and setting a material's colour prints that colour.
 using System;
 
 namespace UnityEngine
@@ -31,7 +31,17 @@ namespace UnityEngine
 
 	public class Material
 	{
-		public Color color;
+		Color current;
+
+		public Color color
+		{
+			get { return current; }
+			set
+			{
+				current = value;
+				Console.WriteLine( "Color RGBA(" + value.r + ", " + value.g + ", " + value.b + ", " + value.a + ")" );
+			}
+		}
 	}
 
 	public struct Color
