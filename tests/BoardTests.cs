@@ -55,14 +55,22 @@ public class BoardTests
 	[InlineData( 3 )]
 	[InlineData( 4 )]
 	[InlineData( 5 )]
-	public void StartPutsEveryTileOnItsOwnSlot( int size )
+	public void StartPutsEveryTileOnItsOwnSlotInASolvableOrder( int size )
 	{
-		List<GameObject> blockList = Load( size ).blockList;
-
-		Assert.Equal( size * size, blockList.Distinct().Count() );
-		for( int i = 0; i < blockList.Count; i++ )
+		for( int load = 0; load < 20; load++ )
 		{
-			Assert.Equal( Slot( size, i ), blockList[ i ].transform.position );
+			List<GameObject> blockList = Load( size ).blockList;
+
+			Assert.Equal( size * size, blockList.Distinct().Count() );
+			for( int i = 0; i < blockList.Count; i++ )
+			{
+				Assert.Equal( Slot( size, i ), blockList[ i ].transform.position );
+			}
+			// Solved with "Block 0" last: a vertical slide shifts a tile past size - 1 others.
+			int[] numbers = blockList.Select( o => int.Parse( o.name.Substring( 6 ) ) ).ToArray();
+			int inversions = Enumerable.Range( 0, numbers.Length ).Sum( i => numbers.Skip( i + 1 ).Count( n => n != 0 && n < numbers[ i ] ) );
+			int blankRow = System.Array.IndexOf( numbers, 0 ) / size;
+			Assert.Equal( 0, ( inversions + ( size - 1 ) * ( blankRow + size - 1 ) ) % 2 );
 		}
 	}
 

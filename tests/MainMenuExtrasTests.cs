@@ -25,17 +25,20 @@ public class MainMenuExtrasTests
 	}
 
 	[Fact]
-	public void FocusChangeLoadsTheFirstScene()
+	public void ShareEndsWhenFocusComesBack()
 	{
 		Play.Load( "Main Menu Screen" );
 		ShareScript share = Play.Script<ShareScript>();
 		share.ShareBtnPress();
+		Scenes.Wait( 2 );
 
 		Engine.Focus( false );
+		Engine.Focus( true );
+		Scenes.Wait( 1 );
 
-		Assert.Equal( "Main Menu Screen", Engine.sceneName );
-		Assert.NotSame( share, Play.Script<ShareScript>() );
+		Assert.Same( share, Play.Script<ShareScript>() );
 		Assert.False( GameObject.Find( "Share Canvas" ).activeSelf );
+		Assert.Contains( "startActivity", Play.Output( () => { share.ShareBtnPress(); Scenes.Wait( 2 ); } ) );
 	}
 
 	[Fact]

@@ -70,7 +70,7 @@ public class ShareScript : MonoBehaviour
 
             intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_STREAM"), uriObject);
             intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_TEXT"), "👫SHUFFILE NUMBER GAME ..🚀💥https://play.google.com/store/apps/details?id=com.telraren.shuffile.number   Download  ചെയ്യൂ  🌟Share  ചെയ്യൂ😀");
-            intentObject.Call<AndroidJavaObject>("setType", "image/jpeg");
+            intentObject.Call<AndroidJavaObject>("setType", "image/png");
 
 
             AndroidJavaClass unity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
@@ -96,6 +96,5 @@ public class ShareScript : MonoBehaviour
     {
         isFocus = focus;
         // This runs on both losing and gaining focus.
-        Application.LoadLevel(0);  // Whichever scene first in the buildSettings
     }
 }
