@@ -125,32 +125,8 @@ public class ShuffleMode3x3 : MonoBehaviour
 			GetRandomObjectList.RemoveAt( randomNumber );
 		}
 
-		// Each slide swaps "Block 0" with a neighbour, so only orders whose inversions plus the
-		// blank's distance from its solved slot are even can be solved; swapping two numbered tiles
-		// turns an odd order into an even one.
-		int parity = 0;
-		for( int i = 0; i < blockList.Count; i++ )
-		{
-			int solved = initialBlockList.FindIndex( b => b.name == blockList[ i ].name );
-			if( blockList[ i ].name == "Block 0" )
-			{
-				parity += System.Math.Abs( i / 3 - solved / 3 ) + System.Math.Abs( i % 3 - solved % 3 );
-			}
-			for( int j = i + 1; j < blockList.Count; j++ )
-			{
-				if( initialBlockList.FindIndex( b => b.name == blockList[ j ].name ) < solved )
-				{
-					parity++;
-				}
-			}
-		}
-		if( parity % 2 == 1 )
-		{
-			int first = blockList[ 0 ].name == "Block 0" || blockList[ 1 ].name == "Block 0" ? 2 : 0;
-			GameObject block = blockList[ first ];
-			blockList[ first ] = blockList[ first + 1 ];
-			blockList[ first + 1 ] = block;
-		}
+		// Half of the orders drawn cannot be solved by sliding; this fixes those.
+		BlockOrder.MakeSolvable( blockList, initialBlockList, 3 );
 
 		// The i-th drawn tile goes onto the i-th slot, so list index equals screen slot.
 		for( int i = 0; i < blockList.Count; i++ )

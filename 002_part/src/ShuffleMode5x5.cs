@@ -150,29 +150,8 @@ public class ShuffleMode5x5 : MonoBehaviour
             GetRandomObjectList.RemoveAt(randomIndex);
         }
 
-        // Each slide swaps "Block 0" with a neighbour, so only orders whose inversions plus the
-        // blank's distance from its solved slot are even can be solved; swapping two numbered tiles
-        // turns an odd order into an even one.
-        int parity = 0;
-        for (int i = 0; i < blockList.Count; i++)
-        {
-            int solved = initialBlockList.FindIndex(b => b.name == blockList[i].name);
-            if (blockList[i].name == "Block 0") {
-                parity += System.Math.Abs(i / 5 - solved / 5) + System.Math.Abs(i % 5 - solved % 5);
-            }
-            for (int j = i + 1; j < blockList.Count; j++)
-            {
-                if (initialBlockList.FindIndex(b => b.name == blockList[j].name) < solved) {
-                    parity++;
-                }
-            }
-        }
-        if (parity % 2 == 1) {
-            int first = blockList[0].name == "Block 0" || blockList[1].name == "Block 0" ? 2 : 0;
-            GameObject block = blockList[first];
-            blockList[first] = blockList[first + 1];
-            blockList[first + 1] = block;
-        }
+        // Half of the orders drawn cannot be solved by sliding; this fixes those.
+        BlockOrder.MakeSolvable(blockList, initialBlockList, 5);
 
         // Slot i gets both the i-th drawn tile and the i-th recorded position, which keeps list
         // index and screen position in step.
